@@ -1,0 +1,62 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+using System.Data.SqlClient;
+ 
+ 
+namespace VideoDB
+{
+    /// <summary>
+    /// Opens the database connection, then hands over to the check-in screen.
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            String connetionString = null;
+            SqlConnection cnn;
+            connetionString = "User ID=admin; ";
+            connetionString += "Password=<password>; ";
+            connetionString += "Server = localhost; ";
+            connetionString += "Database = videodb; ";
+            cnn = new SqlConnection(connetionString);
+
+            try
+            {
+                cnn.Open();
+                System.Console.WriteLine("Connection is Open and functional");
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.ToString());
+            }  //end catch
+
+            SqlCommand command = cnn.CreateCommand();
+            String query = null;
+            query = "use videodb";
+            command.CommandText = query;
+
+            SqlDataReader reader = null;
+            reader = command.ExecuteReader();
+
+            while (reader.Read())
+            {
+                String output = "";
+                for (int i = 0; i < reader.FieldCount; i++)
+                    output = output + reader.GetValue(i).ToString() + ",";
+            }
+
+            // Both calls must come before any window is created; SetCompatibleTextRenderingDefault
+            // throws once the first window exists.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // The message loop runs until this form is closed. Hiding it, as its return-to-main
+            // handler does, leaves the process running.
+            Application.Run(new CheckIN());
+        }//end main
+    }//end program class
+}//end
