@@ -61,7 +61,7 @@ namespace VideoDB {
             this.Size = new System.Drawing.Size(500,500);
 
             //Seting the background of this window
-            Bitmap bmp = (Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\Misc Images\\22.jpg");
+            Bitmap bmp = (Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/22.jpg");
             this.BackgroundImage = bmp;
 
             //Initializing some of the components to be used with this form
@@ -239,15 +239,13 @@ namespace VideoDB {
             // Only Cancel is wired to a handler. Submit and Clear have none in this file.
             btnExit.Click += new System.EventHandler(btnActionExit);
 
-            // From here on the form's font, Name and Text are reset after Load. The title bar then
-            // shows the Text set here instead of "Add New Media". Adding btnExit a second time has
-            // no effect, because a control already in the collection is not duplicated.
+            // From here on the form's font and Name are reset after Load. Adding btnExit a second
+            // time has no effect, because a control already in the collection is not duplicated.
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(btnExit);
             Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             // This is not paired with a SuspendLayout call inside this method. The earlier suspend
             // in InitializeComponent has already been resumed.
             this.ResumeLayout(false);

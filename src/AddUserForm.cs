@@ -86,7 +86,7 @@ namespace VideoDB {
 			this.Size = new Size(475, 500);
 			// Bitmap.FromFile throws if the file is absent, and the exception escapes the Load
 			// handler. The image stays locked on disk while the bitmap is alive.
-			Bitmap bmp = (Bitmap)Bitmap.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\backgroundtile.jpg");
+			Bitmap bmp = (Bitmap)Bitmap.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/backgroundtile.jpg");
 			this.BackgroundImage = bmp;
 			
 			lblWindowTitle = new Label();
@@ -207,9 +207,7 @@ namespace VideoDB {
 			this.Controls.Add(btnExit);
 			btnExit.Click += new EventHandler(this.btnActionExit);
 			
-            // This closing block runs after every control is added. Its Text assignment replaces
-            // the caption set at the top of this handler, so the later value is what the title bar
-            // shows.
+            // This closing block runs after every control is added.
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             // btnExit is already in the collection, so this second Add leaves the control count
@@ -217,7 +215,6 @@ namespace VideoDB {
             this.Controls.Add(btnExit);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
         }

@@ -89,7 +89,7 @@ namespace VideoDB
             // Load the background image for the form into memory.
             System.Drawing.Bitmap backgroundImage = (System.Drawing.Bitmap)
                 System.Drawing.Image.FromFile(
-                "C:\\Users\\talritor\\Pictures\\Wind_that_shakes_the_Barley_by_painter.jpg");
+                AppDomain.CurrentDomain.BaseDirectory + "/images/Wind_that_shakes_the_Barley_by_painter.jpg");
 
             // Set the background image for the form.
             this.BackgroundImage = backgroundImage;
@@ -255,7 +255,6 @@ namespace VideoDB
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                 ((byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
         }

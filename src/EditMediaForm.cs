@@ -86,13 +86,11 @@ namespace VideoDB {
         /// </summary>
         private void EditMediaForm_Load(System.Object sender, System.EventArgs e)
         {
-            // This caption reads "Add New Media" even though the form edits. It is replaced again
-            // by the Text assignment at the end of this handler.
-            this.Text = "Add New Media";
+            this.Text = "Edit Media";
 			this.Size = new Size(600, 600);
 			// Bitmap.FromFile throws if the file is absent, and the exception escapes the Load
 			// handler. The file stays locked while the bitmap is in use.
-			Bitmap bmp = (Bitmap)Bitmap.FromFile("C:\\Users\\talritor\\Pictures\\citp_apr_2008_grey_background4.jpg");
+			Bitmap bmp = (Bitmap)Bitmap.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/citp_apr_2008_grey_background4.jpg");
 			this.BackgroundImage = bmp;
 			
 			lblWindowTitle = new Label();
@@ -273,8 +271,7 @@ namespace VideoDB {
 			this.Controls.Add(btnExit);
 			btnExit.Click += new EventHandler(this.btnActionExit);
 			
-            // This closing block runs after all the controls are added. Its Text assignment is the
-            // final window caption, and the caption set at the top is overwritten.
+            // This closing block runs after all the controls are added.
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             // btnExit was added above. Adding it again to the same collection leaves a single
@@ -282,7 +279,6 @@ namespace VideoDB {
             this.Controls.Add(btnExit);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
         }

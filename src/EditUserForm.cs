@@ -92,7 +92,7 @@ namespace VideoDB
             // Load the background image for the form into memory.
             System.Drawing.Bitmap backgroundImage = (System.Drawing.Bitmap)
                 System.Drawing.Image.FromFile(
-                "C:\\Users\\talritor\\Documents\\VideoDB Project\\backgroundtile.jpg");
+                AppDomain.CurrentDomain.BaseDirectory + "/images/backgroundtile.jpg");
 
             // Set the background image for the form.
             this.BackgroundImage = backgroundImage;
@@ -308,7 +308,6 @@ namespace VideoDB
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                 ((byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
         }

@@ -44,7 +44,7 @@ namespace VideoDB {
             this.Size = new System.Drawing.Size(700,460);
 
             //Setting the background image for the login form
-            Bitmap bmp = (Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\PowerBall2.jpg");
+            Bitmap bmp = (Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/PowerBall2.jpg");
             this.BackgroundImage = bmp;
 
             //Initializing some components

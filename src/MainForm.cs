@@ -27,9 +27,8 @@ namespace VideoDB {
         }
 
         /// <summary>
-        /// Each button block below repeats the form-wide AutoScale, Font, Name and Text settings.
-        /// Only the last assignment takes effect, so the title ends up as "ImagesInCommonControls",
-        /// not "Main Form".
+        /// Each button block below repeats the form-wide AutoScale, Font and Name settings. Only the
+        /// last assignment takes effect.
         /// </summary>
         private void MainForm_Load(object sender, System.EventArgs e){
 
@@ -40,13 +39,13 @@ namespace VideoDB {
             this.Size = new System.Drawing.Size(720,400);
 
             //Initializing the background image for this form
-            Bitmap bmp = (Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\backgroundtile.jpg");
+            Bitmap bmp = (Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/backgroundtile.jpg");
             this.BackgroundImage = bmp;
             this.BackColor = Color.Black;
 
             //Initializing the button to add a new user
             btnAddNewUser = new System.Windows.Forms.Button();
-            btnAddNewUser.Image = (Image)(Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\images\\btnAddNewUser_Blue.jpg");
+            btnAddNewUser.Image = (Image)(Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/btnAddNewUser_Blue.jpg");
             btnAddNewUser.Location = new System.Drawing.Point(40, 20);
             btnAddNewUser.Name = "btnAddNewUser";
             btnAddNewUser.Size = new System.Drawing.Size(308, 75);
@@ -62,15 +61,12 @@ namespace VideoDB {
             this.Controls.Add(btnAddNewUser);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
             //Initializing the button to edit users in the database
             btnEditUser = new System.Windows.Forms.Button();
-            btnEditUser.Image = (Image)(Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\images\\btnEditUser_Blue.jpg");
-            // This sets the alignment on btnAddNewUser, not on btnEditUser, even though it sits in
-            // the edit-user block.
-            btnAddNewUser.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            btnEditUser.Image = (Image)(Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/btnEditUser_Blue.jpg");
+            btnEditUser.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnEditUser.Location = new System.Drawing.Point(360, 20);
             btnEditUser.Name = "btnEditUser";
             btnEditUser.Size = new System.Drawing.Size(308, 75);
@@ -84,12 +80,11 @@ namespace VideoDB {
             this.Controls.Add(btnEditUser);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
             //Initializing the button to add new media
             btnAddMedia = new System.Windows.Forms.Button();
-            btnAddMedia.Image = (Image)(Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\images\\btnAddMedia_Blue.jpg");
+            btnAddMedia.Image = (Image)(Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/btnAddMedia_Blue.jpg");
             btnAddMedia.Location = new System.Drawing.Point(40, 120);
             btnAddMedia.Name = "btnAddNewMedia";
             btnAddMedia.Size = new System.Drawing.Size(308, 75);
@@ -103,16 +98,13 @@ namespace VideoDB {
             this.Controls.Add(btnAddMedia);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
             //Initializing the button to edit media in the database
             btnEditMedia = new System.Windows.Forms.Button();
-            btnEditMedia.Image = (Image)(Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\images\\btnEditMedia_Blue.jpg");
+            btnEditMedia.Image = (Image)(Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/btnEditMedia_Blue.jpg");
             btnEditMedia.Location = new System.Drawing.Point(360, 120);
-            // This Name repeats the one given to btnAddMedia. Looking up a control by name
-            // therefore finds only one of the two.
-            btnEditMedia.Name = "btnAddNewMedia";
+            btnEditMedia.Name = "btnEditMedia";
             btnEditMedia.Size = new System.Drawing.Size(308, 75);
             btnEditMedia.TabIndex = 1;
             btnEditMedia.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -124,12 +116,11 @@ namespace VideoDB {
             this.Controls.Add(btnEditMedia);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
             //Initializing the button to check in media that's already signed out
             btnCheckIn = new System.Windows.Forms.Button();
-            btnCheckIn.Image = (Image)(Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\images\\btnCheckInMedia_Blue.jpg");
+            btnCheckIn.Image = (Image)(Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/btnCheckInMedia_Blue.jpg");
             btnCheckIn.Location = new System.Drawing.Point(40, 220);
             btnCheckIn.Name = "btnCheckINMedia";
             btnCheckIn.Size = new System.Drawing.Size(308, 75);
@@ -143,12 +134,11 @@ namespace VideoDB {
             this.Controls.Add(btnCheckIn);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
 
             //Initializing the button to check out media in the database
             btnCheckOut = new System.Windows.Forms.Button();
-            btnCheckOut.Image = (Image)(Bitmap)Image.FromFile("C:\\Users\\talritor\\Documents\\VideoDB Project\\images\\btnCheckOutMedia_Blue.jpg");
+            btnCheckOut.Image = (Image)(Bitmap)Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/images/btnCheckOutMedia_Blue.jpg");
             btnCheckOut.Location = new System.Drawing.Point(360, 220);
             btnCheckOut.Name = "btnCheckOUTMedia";
             btnCheckOut.Size = new System.Drawing.Size(308, 75);
@@ -162,7 +152,6 @@ namespace VideoDB {
             this.Controls.Add(btnCheckOut);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.Name = "ImagesInCommonControls";
-            this.Text = "ImagesInCommonControls";
             this.ResumeLayout(false);
         }
 

@@ -54,8 +54,13 @@ namespace VideoDB
             // throws once the first window exists.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // The message loop runs until this form is closed. Hiding it, as its return-to-main
-            // handler does, leaves the process running.
+            // The message loop runs until this form is closed. Its return-to-main handler only
+            // hides it, so the loop is also ended once no window is showing.
+            Application.Idle += delegate {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Visible) return;
+                Application.Exit();
+            };
             Application.Run(new CheckIN());
         }//end main
     }//end program class
