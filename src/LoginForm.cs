@@ -24,10 +24,9 @@ namespace VideoDB {
         private string password;
         private SqlDataReader rdr = null;
         /// <summary>
-        /// This connection is created with no connection string and is never opened here, so any
-        /// command run on it fails until both are supplied.
+        /// Opened for each lookup and closed after it.
         /// </summary>
-        SqlConnection conn = new SqlConnection();
+        SqlConnection conn = new SqlConnection(Program.connetionString);
         private System.ComponentModel.IContainer components = null;
 
         public LoginForm()
@@ -121,6 +120,7 @@ namespace VideoDB {
             try{
                 SqlCommand cmd = new SqlCommand("SELECT loginPassword FROM loginusers WHERE loginUsername=@username", conn);
                 cmd.Parameters.AddWithValue("@username", username);
+                conn.Open();
                 rdr = cmd.ExecuteReader();
                 // Read returns false at once when no row matches, so an unknown name prints
                 // nothing. A name stored twice prints the message once per row.
@@ -134,6 +134,7 @@ namespace VideoDB {
             }catch(Exception ex){
                 Console.WriteLine("Error: " + ex);
             }
+            conn.Close();
 
         }
 

@@ -7,22 +7,25 @@ using System.Data.SqlClient;
 namespace VideoDB
 {
     /// <summary>
-    /// Opens the database connection, then hands over to the check-in screen.
+    /// Opens the database connection and the sign-in window, then hands over to the check-in screen.
     /// </summary>
     static class Program
     {
+        /// <summary>
+        /// The program's one connection string, read by Main and by the forms.
+        /// </summary>
+        internal static String connetionString = "User ID=admin; "
+            + "Password=<password>; "
+            + "Server = localhost; "
+            + "Database = videodb; ";
+
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
         [STAThread]
         static void Main()
         {
-            String connetionString = null;
             SqlConnection cnn;
-            connetionString = "User ID=admin; ";
-            connetionString += "Password=<password>; ";
-            connetionString += "Server = localhost; ";
-            connetionString += "Database = videodb; ";
             cnn = new SqlConnection(connetionString);
 
             try
@@ -54,6 +57,8 @@ namespace VideoDB
             // throws once the first window exists.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The sign-in window comes first; closing it goes on to the check-in screen.
+            new LoginForm().ShowDialog();
             // The message loop runs until this form is closed. Its return-to-main handler only
             // hides it, so the loop is also ended once no window is showing.
             Application.Idle += delegate {

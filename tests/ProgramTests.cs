@@ -13,7 +13,7 @@ namespace VideoDB.Tests
     {
         /// <summary>
         /// Runs Program.Main on a thread of its own: a timer on that thread closes the window that
-        /// shows, after Return to Main on the Check IN screen, and the program must then end.
+        /// shows, but clicks Return to Main on the Check IN screen, and the program must then end.
         /// </summary>
         [Fact]
         public void ProgramConnectsShowsItsScreensAndEndsWhenTheShownWindowCloses()
@@ -42,7 +42,7 @@ namespace VideoDB.Tests
             thread.Start();
             Assert.True(thread.Join(30000), "the program still runs after its last window closed");
             Assert.Contains("Connection is Open and functional", output.ToString());
-            Assert.Equal(new[] { "CheckIN: Check IN", "MainForm: Main Form" }, shown.Distinct());
+            Assert.Equal(new[] { "LoginForm: Login Form", "CheckIN: Check IN", "MainForm: Main Form" }, shown.Distinct());
         }
     }
 }

@@ -12,6 +12,14 @@ namespace VideoDB.Tests
             form.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
         }
 
+        /// <summary>Types the values into the form's text boxes, in the order the form added them.</summary>
+        public static void Type(Form form, params string[] values)
+        {
+            var boxes = form.Controls.OfType<TextBox>().ToList();
+            for (int i = 0; i < values.Length; i++)
+                boxes[i].Text = values[i];
+        }
+
         /// <summary>The one window that is showing.</summary>
         public static Form Shown()
         {
