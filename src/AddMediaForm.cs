@@ -8,8 +8,8 @@ namespace VideoDB {
 
     /// <summary>
     /// Screen for entering a new title: type, title, genre, year, season, season number, status and
-    /// platform. The Submit and Clear buttons get no click handler here, so pressing them does
-    /// nothing. The Cancel button goes back to a new main menu.
+    /// platform. Submit adds it to the database and Clear empties the boxes. The Cancel button goes
+    /// back to a new main menu.
     /// </summary>
     public class AddMediaForm : Form {
 
@@ -38,9 +38,9 @@ namespace VideoDB {
         private System.ComponentModel.IContainer components = null;
         private SqlDataReader rdr = null;
         /// <summary>
-        /// Created with no connection string and not used anywhere in this form.
+        /// Opened by Submit for its command and closed after it.
         /// </summary>
-        SqlConnection conn = new SqlConnection();
+        SqlConnection conn = new SqlConnection(Program.connetionString);
 
         public AddMediaForm()
         {
@@ -222,6 +222,7 @@ namespace VideoDB {
             btnSubmit.Font = new Font("Century Gothic", 11, FontStyle.Bold);
             btnSubmit.Text = "Submit";
             this.Controls.Add(btnSubmit);
+            btnSubmit.Click += new System.EventHandler(btnActionSubmit);
 
             btnClear = new System.Windows.Forms.Button();
             btnClear.Size = new System.Drawing.Size(80,25);
@@ -229,6 +230,7 @@ namespace VideoDB {
             btnClear.Font = new Font("Century Gothic", 11, FontStyle.Bold);
             btnClear.Text = "Clear";
             this.Controls.Add(btnClear);
+            btnClear.Click += new System.EventHandler(btnActionClear);
 
             btnExit = new System.Windows.Forms.Button();
             btnExit.Size = new System.Drawing.Size(80,25);
@@ -236,7 +238,6 @@ namespace VideoDB {
             btnExit.Location = new Point(240,330);
             btnExit.Text = "Cancel";
             this.Controls.Add(btnExit);
-            // Only Cancel is wired to a handler. Submit and Clear have none in this file.
             btnExit.Click += new System.EventHandler(btnActionExit);
 
             // From here on the form's font and Name are reset after Load. Adding btnExit a second
@@ -262,6 +263,24 @@ namespace VideoDB {
             MainForm mainform = new MainForm();
             mainform.Show();
             this.Hide();
+        }
+
+        public void btnActionSubmit(Object Sender, EventArgs e){
+            SqlCommand cmd = new SqlCommand("INSERT INTO media (mediaType, mediaTitle, mediaGenre, mediaYear, videoSeason, videoSeasonNo, mediaStatus, mediaPlatform) VALUES (@mediaType, @mediaTitle, @mediaGenre, @mediaYear, @videoSeason, @videoSeasonNo, @mediaStatus, @mediaPlatform)", conn);
+            cmd.Parameters.AddWithValue("@mediaType", txtMediaType.Text);
+            cmd.Parameters.AddWithValue("@mediaTitle", txtMediaTitle.Text);
+            cmd.Parameters.AddWithValue("@mediaGenre", txtMediaGenre.Text);
+            cmd.Parameters.AddWithValue("@mediaYear", txtMediaYear.Text);
+            cmd.Parameters.AddWithValue("@videoSeason", txtVideoSeason.Text);
+            cmd.Parameters.AddWithValue("@videoSeasonNo", txtVideoSeasonNo.Text);
+            cmd.Parameters.AddWithValue("@mediaStatus", txtMediaStatus.Text);
+            cmd.Parameters.AddWithValue("@mediaPlatform", txtMediaPlatform.Text);
+            Program.ExecuteCommand(cmd);
+        }
+
+        public void btnActionClear(Object Sender, EventArgs e){
+            foreach (Control control in this.Controls)
+                if (control is TextBox) control.Text = "";
         }
 
         protected override void Dispose(bool disposing) {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Data.SqlClient;
 
 namespace VideoDB {
     /// <summary>
@@ -183,14 +184,13 @@ namespace VideoDB {
 			lblCheckedOutMovies.ForeColor = Color.White;
 			this.Controls.Add(lblCheckedOutMovies);
 			
-			// Submit and Clear have no Click handlers, so pressing them does nothing. Only Cancel
-			// is wired.
 			btnSubmit = new Button();
 			btnSubmit.Size = new Size(80, 25);
 			btnSubmit.Location = new Point(40, 250);
 			btnSubmit.Font = new Font("Century Gothic", 11, FontStyle.Bold);
 			btnSubmit.Text = "Submit";
 			this.Controls.Add(btnSubmit);
+			btnSubmit.Click += new EventHandler(this.btnActionSubmit);
 			
 			btnClear = new Button();
 			btnClear.Size = new Size(80, 25);
@@ -198,6 +198,7 @@ namespace VideoDB {
 			btnClear.Font = new Font("Century Gothic", 11, FontStyle.Bold);
 			btnClear.Text = "Clear";
 			this.Controls.Add(btnClear);
+			btnClear.Click += new EventHandler(this.btnActionClear);
 			
 			btnExit = new Button();
 			btnExit.Size = new Size(80, 25);
@@ -228,6 +229,20 @@ namespace VideoDB {
 			MainForm MainForm = new MainForm();
             MainForm.Show();
 			this.Hide(); 
+        }
+
+        public void btnActionSubmit(Object Sender, EventArgs e){
+            SqlCommand cmd = new SqlCommand("INSERT INTO users (userID, firstName, lastName, email) VALUES (@userID, @firstName, @lastName, @email)", new SqlConnection(Program.connetionString));
+            cmd.Parameters.AddWithValue("@userID", txtUser.Text);
+            cmd.Parameters.AddWithValue("@firstName", txtFirstName.Text);
+            cmd.Parameters.AddWithValue("@lastName", txtLastName.Text);
+            cmd.Parameters.AddWithValue("@email", txtEmail.Text);
+            Program.ExecuteCommand(cmd);
+        }
+
+        public void btnActionClear(Object Sender, EventArgs e){
+            foreach (Control control in this.Controls)
+                if (control is TextBox) control.Text = "";
         }
     }
 }

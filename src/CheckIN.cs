@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Data.SqlClient;
 
 namespace VideoDB
 {
@@ -175,6 +176,7 @@ namespace VideoDB
 
             // Add the button to the form.
             this.Controls.Add(this.btnCheckIN);
+            btnCheckIN.Click += new System.EventHandler(this.btnActionCheckIN);
 
 
             // Create a button to clear the entries.
@@ -193,6 +195,7 @@ namespace VideoDB
 
             // Add the button to the form.
             this.Controls.Add(this.btnClear);
+            btnClear.Click += new System.EventHandler(this.btnActionClear);
 
 
 
@@ -240,6 +243,23 @@ namespace VideoDB
 
             // Hide this form.
             this.Hide();
+        }
+
+
+        // Check IN returns the media: its check-out rows are deleted
+
+        public void btnActionCheckIN(Object Sender, EventArgs e)
+        {
+            SqlCommand cmd = new SqlCommand("DELETE FROM checkouts WHERE mediaType=@mediaType AND mediaTitle=@mediaTitle", new SqlConnection(Program.connetionString));
+            cmd.Parameters.AddWithValue("@mediaType", txtMediaType.Text);
+            cmd.Parameters.AddWithValue("@mediaTitle", txtMediaTitle.Text);
+            Program.ExecuteCommand(cmd);
+        }
+
+        public void btnActionClear(Object Sender, EventArgs e)
+        {
+            foreach (Control control in this.Controls)
+                if (control is TextBox) control.Text = "";
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Data.SqlClient;
 
 namespace VideoDB
 {
@@ -207,6 +208,7 @@ namespace VideoDB
 
             // Add the button to the form.
             this.Controls.Add(this.btnCheckOUT);
+            btnCheckOUT.Click += new System.EventHandler(this.btnActionCheckOUT);
 
 
             // Create a button to clear the entries.
@@ -225,6 +227,7 @@ namespace VideoDB
 
             // Add the button to the form.
             this.Controls.Add(this.btnClear);
+            btnClear.Click += new System.EventHandler(this.btnActionClear);
 
 
 
@@ -273,6 +276,24 @@ namespace VideoDB
 
             // Hide this form.
             this.Hide();
+        }
+
+
+        // Check OUT lends the media to the user
+
+        public void btnActionCheckOUT(Object Sender, EventArgs e)
+        {
+            SqlCommand cmd = new SqlCommand("INSERT INTO checkouts (userID, mediaType, mediaTitle) VALUES (@userID, @mediaType, @mediaTitle)", new SqlConnection(Program.connetionString));
+            cmd.Parameters.AddWithValue("@userID", txtUser.Text);
+            cmd.Parameters.AddWithValue("@mediaType", txtMediaType.Text);
+            cmd.Parameters.AddWithValue("@mediaTitle", txtMediaTitle.Text);
+            Program.ExecuteCommand(cmd);
+        }
+
+        public void btnActionClear(Object Sender, EventArgs e)
+        {
+            foreach (Control control in this.Controls)
+                if (control is TextBox) control.Text = "";
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Data.SqlClient;
 
 namespace VideoDB {
     /// <summary>
@@ -247,14 +248,14 @@ namespace VideoDB {
 			lblSignOut.ForeColor = Color.White;
 			this.Controls.Add(lblSignOut);
 			
-			// The button row sits at y=330, below the last field row at y=290. Submit and Clear
-			// have no Click handlers.
+			// The button row sits at y=330, below the last field row at y=290.
 			btnSubmit = new Button();
 			btnSubmit.Size = new Size(80, 25);
 			btnSubmit.Location = new Point(40, 330);
 			btnSubmit.Font = new Font("Century Gothic", 11, FontStyle.Bold);
 			btnSubmit.Text = "Submit";
 			this.Controls.Add(btnSubmit);
+			btnSubmit.Click += new EventHandler(this.btnActionSubmit);
 			
 			btnClear = new Button();
 			btnClear.Size = new Size(80, 25);
@@ -262,6 +263,7 @@ namespace VideoDB {
 			btnClear.Font = new Font("Century Gothic", 11, FontStyle.Bold);
 			btnClear.Text = "Clear";
 			this.Controls.Add(btnClear);
+			btnClear.Click += new EventHandler(this.btnActionClear);
 			
 			btnExit = new Button();
 			btnExit.Size = new Size(80, 25);
@@ -292,6 +294,27 @@ namespace VideoDB {
 			MainForm MainForm = new MainForm();
             MainForm.Show();
 			this.Hide(); 
+        }
+
+        /// <summary>
+        /// Sets the other six fields of the media with that Media Type and Media Title.
+        /// </summary>
+        public void btnActionSubmit(Object Sender, EventArgs e){
+            SqlCommand cmd = new SqlCommand("UPDATE media SET mediaGenre=@mediaGenre, mediaYear=@mediaYear, videoSeason=@videoSeason, videoSeasonNo=@videoSeasonNo, mediaStatus=@mediaStatus, mediaPlatform=@mediaPlatform WHERE mediaType=@mediaType AND mediaTitle=@mediaTitle", new SqlConnection(Program.connetionString));
+            cmd.Parameters.AddWithValue("@mediaGenre", txtMediaGenre.Text);
+            cmd.Parameters.AddWithValue("@mediaYear", txtMediaYear.Text);
+            cmd.Parameters.AddWithValue("@videoSeason", txtVideoSeason.Text);
+            cmd.Parameters.AddWithValue("@videoSeasonNo", txtVideoSeasonNo.Text);
+            cmd.Parameters.AddWithValue("@mediaStatus", txtMediaStatus.Text);
+            cmd.Parameters.AddWithValue("@mediaPlatform", txtMediaPlatform.Text);
+            cmd.Parameters.AddWithValue("@mediaType", txtMediaType.Text);
+            cmd.Parameters.AddWithValue("@mediaTitle", txtMediaTitle.Text);
+            Program.ExecuteCommand(cmd);
+        }
+
+        public void btnActionClear(Object Sender, EventArgs e){
+            foreach (Control control in this.Controls)
+                if (control is TextBox) control.Text = "";
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Data.SqlClient;
 
 namespace VideoDB
 {
@@ -262,6 +263,7 @@ namespace VideoDB
 
             // Add the button to the form.
             this.Controls.Add(this.btnSubmit);
+            btnSubmit.Click += new System.EventHandler(this.btnActionSubmit);
 
 
             // Create a button to clear the user entries.
@@ -279,6 +281,7 @@ namespace VideoDB
 
             // Add the button to the form.
             this.Controls.Add(this.btnClear);
+            btnClear.Click += new System.EventHandler(this.btnActionClear);
 
 
             // Create a button to Cancel the ENTIRE activity and Return to the Main page.
@@ -326,6 +329,24 @@ namespace VideoDB
 
             // Hide this form.
             this.Hide();
+        }
+
+        // Submit changes the names and email of the user with that User ID
+
+        public void btnActionSubmit(Object Sender, EventArgs e)
+        {
+            SqlCommand cmd = new SqlCommand("UPDATE users SET firstName=@firstName, lastName=@lastName, email=@email WHERE userID=@userID", new SqlConnection(Program.connetionString));
+            cmd.Parameters.AddWithValue("@firstName", txtFirstName.Text);
+            cmd.Parameters.AddWithValue("@lastName", txtLastName.Text);
+            cmd.Parameters.AddWithValue("@email", txtEmail.Text);
+            cmd.Parameters.AddWithValue("@userID", txtUser.Text);
+            Program.ExecuteCommand(cmd);
+        }
+
+        public void btnActionClear(Object Sender, EventArgs e)
+        {
+            foreach (Control control in this.Controls)
+                if (control is TextBox) control.Text = "";
         }
 
     }

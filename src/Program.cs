@@ -68,5 +68,20 @@ namespace VideoDB
             };
             Application.Run(new CheckIN());
         }//end main
+
+        /// <summary>
+        /// Runs a command that changes rows on its connection, opened for it and closed after, and
+        /// prints how many rows it changed.
+        /// </summary>
+        internal static void ExecuteCommand(SqlCommand cmd)
+        {
+            try{
+                cmd.Connection.Open();
+                Console.WriteLine(cmd.ExecuteNonQuery() + " row(s) changed.");
+            }catch(Exception ex){
+                Console.WriteLine("Error: " + ex);
+            }
+            cmd.Connection.Close();
+        }
     }//end program class
 }//end

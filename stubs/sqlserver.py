@@ -25,6 +25,7 @@ COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])
 NVARCHAR = 0xE7
 DONE, DONEPROC, DONEINPROC = 0xFD, 0xFE, 0xFF
 DONE_MORE, DONE_ERROR, DONE_COUNT = 0x01, 0x02, 0x10
+SELECT = 0xC1
 
 db = None
 db_lock = threading.Lock()
@@ -43,8 +44,9 @@ def token(kind, body):
     return bytes([kind]) + struct.pack("<H", len(body)) + body
 
 
-def done(kind, status, count=0):
-    return bytes([kind]) + struct.pack("<HHQ", status, 0xC1, count)
+def done(kind, status, count=0, command=0):
+    """A DONE token; SqlClient takes its count as rows changed unless command is 0xC1 (SELECT)."""
+    return bytes([kind]) + struct.pack("<HHQ", status, command, count)
 
 
 def error(message):
@@ -78,7 +80,7 @@ def run(sql, params, kind):
         out += b_varchar(column[0])
     for row in rows:
         out += b"\xd1" + b"".join(nvarchar_value(v) for v in row)
-    return bytes(out) + done(kind, DONE_COUNT | more, len(rows))
+    return bytes(out) + done(kind, DONE_COUNT | more, len(rows), SELECT)
 
 
 def skip_all_headers(data):
