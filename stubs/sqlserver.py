@@ -63,6 +63,7 @@ def nvarchar_value(value):
 
 def run(sql, params, kind):
     """Runs one statement in SQLite and gives the tokens that answer it."""
+    more = DONE_MORE if kind == DONEINPROC else 0
     try:
         with db_lock:
             cursor = db.execute(sql, params)
@@ -70,8 +71,7 @@ def run(sql, params, kind):
             described = cursor.description
             changed = cursor.rowcount
     except sqlite3.Error as ex:
-        return error(str(ex)) + done(kind, DONE_ERROR | (DONE_MORE if kind == DONEINPROC else 0))
-    more = DONE_MORE if kind == DONEINPROC else 0
+        return error(str(ex)) + done(kind, DONE_ERROR | more)
     if described is None:
         return done(kind, DONE_COUNT | more, max(changed, 0))
     out = bytearray(b"\x81" + struct.pack("<H", len(described)))
