@@ -27,8 +27,8 @@ namespace VideoDB {
         }
 
         /// <summary>
-        /// Each button block below repeats the form-wide AutoScale, Font and Name settings. Only the
-        /// last assignment takes effect.
+        /// Each button block below repeats the form-wide AutoScaleMode, Font and Name settings with
+        /// the same values. The scaling base, AutoScaleDimensions, is set once in InitializeComponent.
         /// </summary>
         private void MainForm_Load(object sender, System.EventArgs e){
 
@@ -56,7 +56,6 @@ namespace VideoDB {
             btnAddNewUser.UseVisualStyleBackColor = true;
             btnAddNewUser.BackColor = System.Drawing.Color.Transparent;
             btnAddNewUser.Click += new System.EventHandler(btnActionAddUser);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnAddNewUser);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -75,7 +74,6 @@ namespace VideoDB {
             btnEditUser.UseVisualStyleBackColor = true;
             btnEditUser.BackColor = System.Drawing.Color.Transparent;
             btnEditUser.Click += new System.EventHandler(btnActionEditUser);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnEditUser);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -93,7 +91,6 @@ namespace VideoDB {
             btnAddMedia.UseVisualStyleBackColor = true;
             btnAddMedia.BackColor = System.Drawing.Color.Transparent;
             btnAddMedia.Click += new System.EventHandler(btnActionAddMedia);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnAddMedia);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -111,7 +108,6 @@ namespace VideoDB {
             btnEditMedia.UseVisualStyleBackColor = true;
             btnEditMedia.BackColor = System.Drawing.Color.Transparent;
             btnEditMedia.Click += new System.EventHandler(btnActionEditMedia);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnEditMedia);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -129,7 +125,6 @@ namespace VideoDB {
             btnCheckIn.UseVisualStyleBackColor = true;
             btnCheckIn.BackColor = System.Drawing.Color.Transparent;
             btnCheckIn.Click += new System.EventHandler(btnActionCheckIN);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnCheckIn);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -147,7 +142,6 @@ namespace VideoDB {
             btnCheckOut.UseVisualStyleBackColor = true;
             btnCheckOut.BackColor = System.Drawing.Color.Transparent;
             btnCheckOut.Click += new System.EventHandler(btnActionCheckOUT);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnCheckOut);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));

@@ -30,6 +30,7 @@ namespace VideoDB.Tests
         {
             var menu = new MainForm();
             menu.Show();
+            Assert.Equal(new System.Drawing.Size(308, 75), menu.Controls[button].Size);
             ((Button)menu.Controls[button]).PerformClick();
             Assert.IsType(screen, Shown());
             Assert.Equal(title, Shown().Text);
