@@ -36,6 +36,7 @@ namespace VideoDB
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.ToString());
+                return;
             }  //end catch
 
             SqlCommand command = cnn.CreateCommand();
@@ -52,6 +53,7 @@ namespace VideoDB
                 for (int i = 0; i < reader.FieldCount; i++)
                     output = output + reader.GetValue(i).ToString() + ",";
             }
+            cnn.Close();
 
             // Both calls must come before any window is created; SetCompatibleTextRenderingDefault
             // throws once the first window exists.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -11,6 +12,13 @@ namespace VideoDB.Tests
     [Collection("Database")]
     public class ProgramTests : Screens
     {
+        readonly StringWriter output = new StringWriter();
+
+        public ProgramTests()
+        {
+            Console.SetOut(output);
+        }
+
         /// <summary>
         /// Runs Program.Main on a thread of its own: a timer on that thread closes the window that
         /// shows, but clicks Return to Main on the Check IN screen, and the program must then end.
@@ -18,8 +26,6 @@ namespace VideoDB.Tests
         [Fact]
         public void ProgramConnectsShowsItsScreensAndEndsWhenTheShownWindowCloses()
         {
-            var output = new StringWriter();
-            Console.SetOut(output);
             var shown = new List<string>();
             var thread = new Thread(() =>
             {
@@ -43,6 +49,23 @@ namespace VideoDB.Tests
             Assert.True(thread.Join(30000), "the program still runs after its last window closed");
             Assert.Contains("Connection is Open and functional", output.ToString());
             Assert.Equal(new[] { "LoginForm: Login Form", "CheckIN: Check IN", "MainForm: Main Form" }, shown.Distinct());
+        }
+
+        [Fact]
+        public void WithNoDatabaseTheProgramPrintsTheErrorAndEnds()
+        {
+            var field = typeof(MainForm).Assembly.GetType("VideoDB.Program").GetField("connetionString", BindingFlags.NonPublic | BindingFlags.Static);
+            var connectionString = field.GetValue(null);
+            field.SetValue(null, "Server=localhost,1; Connect Timeout=1; Database=videodb; User ID=admin; Password=x");
+            try
+            {
+                typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
+            }
+            finally
+            {
+                field.SetValue(null, connectionString);
+            }
+            Assert.StartsWith("System.Data.SqlClient.SqlException", output.ToString());
         }
     }
 }
