@@ -108,7 +108,7 @@ namespace VideoDB {
         }
 
         /// <summary>
-        /// Reads the typed name and password and looks up the stored password for that name. The
+        /// Reads the typed name and password and compares the stored password for that name with it. The
         /// user name is passed as a parameter, so quotes or other SQL characters in it are sent as
         /// data.
         /// </summary>
@@ -123,10 +123,12 @@ namespace VideoDB {
                 conn.Open();
                 rdr = cmd.ExecuteReader();
                 // Read returns false at once when no row matches, so an unknown name prints
-                // nothing. A name stored twice prints the message once per row.
+                // nothing. A name stored twice prints the message once per row. A typed password
+                // equal to the stored one signs the user in, which closes this window.
                 while (rdr.Read())
                 {
                     Console.WriteLine("Password record found for user.");
+                    if (password.Equals(rdr.GetValue(0))) this.DialogResult = DialogResult.OK;
                 }
                 rdr.Close();
                 

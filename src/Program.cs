@@ -59,8 +59,8 @@ namespace VideoDB
             // throws once the first window exists.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // The sign-in window comes first; closing it goes on to the check-in screen.
-            new LoginForm().ShowDialog();
+            // The sign-in window comes first; only a signed-in user goes on to the check-in screen.
+            if (new LoginForm().ShowDialog() != DialogResult.OK) return;
             // The message loop runs until this form is closed. Its return-to-main handler only
             // hides it, so the loop is also ended once no window is showing.
             Application.Idle += delegate {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VideoDB.Tests
@@ -8,7 +9,7 @@ namespace VideoDB.Tests
     public class LoginFormTests : Screens
     {
         [Fact]
-        public void SubmitPrintsOnceForEachRowOfTheUserNameAndWorksAgain()
+        public void SubmitPrintsOnceForEachRowOfTheUserNameAndSignsInOnlyWithItsPassword()
         {
             StandIn.Rows("INSERT INTO loginusers (loginUsername, loginPassword) VALUES (@p0, @p1)", "clerk", "secret");
             var output = new StringWriter();
@@ -20,8 +21,10 @@ namespace VideoDB.Tests
             Click(login, "Submit");
             Type(login, "nobody", "secret");
             Click(login, "Submit");
-            Type(login, "clerk", "");
+            Assert.Equal(DialogResult.None, login.DialogResult);
+            Type(login, "clerk", "secret");
             Click(login, "Submit");
+            Assert.Equal(DialogResult.OK, login.DialogResult);
 
             Assert.Equal(new[] { "Password record found for user.", "Password record found for user.", "" },
                 output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None));

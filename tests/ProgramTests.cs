@@ -20,12 +20,16 @@ namespace VideoDB.Tests
         }
 
         /// <summary>
-        /// Runs Program.Main on a thread of its own: a timer on that thread closes the window that
-        /// shows, but clicks Return to Main on the Check IN screen, and the program must then end.
+        /// Runs Program.Main on a thread of its own: a timer on that thread signs in once with the
+        /// password, then closes the window that shows, but clicks Return to Main on the Check IN
+        /// screen, and the program must then end.
         /// </summary>
-        [Fact]
-        public void ProgramConnectsShowsItsScreensAndEndsWhenTheShownWindowCloses()
+        [Theory]
+        [InlineData("key", new[] { "LoginForm: Login Form", "CheckIN: Check IN", "MainForm: Main Form" })]
+        [InlineData("wrong", new[] { "LoginForm: Login Form" })]
+        public void ProgramConnectsShowsItsScreensToASignedInUserAndEndsWhenTheShownWindowCloses(string password, string[] screens)
         {
+            StandIn.Rows("INSERT INTO loginusers (loginUsername, loginPassword) VALUES (@p0, @p1)", "owner", "key");
             var shown = new List<string>();
             var thread = new Thread(() =>
             {
@@ -34,7 +38,12 @@ namespace VideoDB.Tests
                 {
                     var form = Shown();
                     shown.Add(form.GetType().Name + ": " + form.Text);
-                    if (form is CheckIN)
+                    if (form is LoginForm && shown.Count == 1)
+                    {
+                        Type(form, "owner", password);
+                        Click(form, "Submit");
+                    }
+                    else if (form is CheckIN)
                         Click(form, "Return to Main");
                     else
                         form.Close();
@@ -48,7 +57,7 @@ namespace VideoDB.Tests
             thread.Start();
             Assert.True(thread.Join(30000), "the program still runs after its last window closed");
             Assert.Contains("Connection is Open and functional", output.ToString());
-            Assert.Equal(new[] { "LoginForm: Login Form", "CheckIN: Check IN", "MainForm: Main Form" }, shown.Distinct());
+            Assert.Equal(screens, shown.Distinct());
         }
 
         [Fact]
