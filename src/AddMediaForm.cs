@@ -254,15 +254,14 @@ namespace VideoDB {
 		}
 
         /// <summary>
-        /// Opens a new MainForm each time instead of returning to an earlier one, and hides this
-        /// form rather than closing it. The hidden forms stay in memory until the application
-        /// exits.
+        /// Opens a new MainForm each time instead of returning to an earlier one, and closes this
+        /// form.
         /// </summary>
         public void btnActionExit(Object Sender, EventArgs e){
             //Initializing the main form
             MainForm mainform = new MainForm();
             mainform.Show();
-            this.Hide();
+            this.Close();
         }
 
         public void btnActionSubmit(Object Sender, EventArgs e){

@@ -221,14 +221,13 @@ namespace VideoDB {
         }
 		
 		/// <summary>
-		/// This opens a fresh main window each time. The current form is hidden rather than closed,
-		/// so it and its controls stay in memory.
+		/// This opens a fresh main window each time and closes the current form.
 		/// </summary>
 		public void btnActionExit(object Sender, EventArgs e)
         {
 			MainForm MainForm = new MainForm();
             MainForm.Show();
-			this.Hide(); 
+			this.Close(); 
         }
 
         public void btnActionSubmit(Object Sender, EventArgs e){

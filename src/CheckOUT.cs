@@ -270,12 +270,11 @@ namespace VideoDB
 
             // Instantiate the Main Form class and then Show it.
             MainForm myMainForm = new MainForm();
-            // Each return creates a new MainForm. This form is only hidden, so it stays alive with
-            // its entries.
+            // Each return creates a new MainForm. This form is closed.
             myMainForm.Show();
 
-            // Hide this form.
-            this.Hide();
+            // Close this form.
+            this.Close();
         }
 
 

@@ -286,14 +286,13 @@ namespace VideoDB {
         }
 		
 		/// <summary>
-		/// This opens a new main window on every Cancel and hides this form without closing it, so
-		/// the hidden instance remains alive.
+		/// This opens a new main window on every Cancel and closes this form.
 		/// </summary>
 		public void btnActionExit(object Sender, EventArgs e)
         {
 			MainForm MainForm = new MainForm();
             MainForm.Show();
-			this.Hide(); 
+			this.Close(); 
         }
 
         /// <summary>

@@ -323,12 +323,11 @@ namespace VideoDB
         {
             // Instantiate the Main Form class and then Show it.
             MainForm myMainForm = new MainForm();
-            // A new MainForm opens and this form is only hidden, so whatever was typed stays in
-            // its boxes.
+            // A new MainForm opens and this form is closed.
             myMainForm.Show();
 
-            // Hide this form.
-            this.Hide();
+            // Close this form.
+            this.Close();
         }
 
         // Submit changes the names and email of the user with that User ID

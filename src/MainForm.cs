@@ -8,7 +8,7 @@ namespace VideoDB {
 
     /// <summary>
     /// Main menu with six image buttons arranged in a 2 × 3 grid. Each button opens its own screen
-    /// and hides this one.
+    /// and closes this one.
     /// </summary>
     public class MainForm : Form {
 
@@ -150,44 +150,44 @@ namespace VideoDB {
         }
 
         /// <summary>
-        /// Each handler below creates a fresh form and hides this menu without closing it.
+        /// Each handler below creates a fresh form and closes this menu.
         /// Returning from a sub-form therefore builds another MainForm, as AddMediaForm's Cancel
         /// does.
         /// </summary>
         public void btnActionAddUser(Object Sender, EventArgs e){
             AddUserForm adduserFrm = new AddUserForm();
             adduserFrm.Show();
-            this.Hide();
+            this.Close();
         }
 
         public void btnActionEditUser(Object Sender, EventArgs e){
             EditUserForm edituserFrm = new EditUserForm();
             edituserFrm.Show();
-            this.Hide();
+            this.Close();
         }
 
         public void btnActionAddMedia(Object Sender, EventArgs e){
             AddMediaForm addmediaFrm = new AddMediaForm();
             addmediaFrm.Show();
-            this.Hide();
+            this.Close();
         }
 
         public void btnActionEditMedia(Object Sender, EventArgs e){
             EditMediaForm editmediaFrm = new EditMediaForm();
             editmediaFrm.Show();
-            this.Hide();
+            this.Close();
         }
 
         public void btnActionCheckIN(Object Sender, EventArgs e){
             CheckIN checkinFrm = new CheckIN();
             checkinFrm.Show();
-            this.Hide();
+            this.Close();
         }
 
         public void btnActionCheckOUT(Object Sender, EventArgs e){
             CheckOUT checkoutFrm = new CheckOUT();
             checkoutFrm.Show();
-            this.Hide();
+            this.Close();
         }
 
         protected override void Dispose(bool disposing) {
