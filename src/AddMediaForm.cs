@@ -246,7 +246,7 @@ namespace VideoDB {
             AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(btnExit);
             Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "MediaForm";
             // This is not paired with a SuspendLayout call inside this method. The earlier suspend
             // in InitializeComponent has already been resumed.
             this.ResumeLayout(false);

@@ -215,7 +215,7 @@ namespace VideoDB {
             // unchanged.
             this.Controls.Add(btnExit);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "AddUserForm";
             this.ResumeLayout(false);
 
         }

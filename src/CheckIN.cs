@@ -224,7 +224,7 @@ namespace VideoDB
             // own, so only the two text boxes take Tahoma 8.25.
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                 ((byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "CheckIN";
             this.ResumeLayout(false);
 
         }

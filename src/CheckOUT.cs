@@ -257,7 +257,7 @@ namespace VideoDB
             // text boxes.
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                 ((byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "CheckOUT";
             this.ResumeLayout(false);
 
         }

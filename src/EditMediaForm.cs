@@ -280,7 +280,7 @@ namespace VideoDB {
             // instance.
             this.Controls.Add(btnExit);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "EditMediaForm";
             this.ResumeLayout(false);
 
         }

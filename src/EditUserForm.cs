@@ -310,7 +310,7 @@ namespace VideoDB
             // text boxes. Labels and buttons keep their own fonts.
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                 ((byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "EditUserForm";
             this.ResumeLayout(false);
 
         }

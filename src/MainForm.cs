@@ -59,7 +59,7 @@ namespace VideoDB {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnAddNewUser);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "MainForm";
             this.ResumeLayout(false);
 
             //Initializing the button to edit users in the database
@@ -77,7 +77,7 @@ namespace VideoDB {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnEditUser);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "MainForm";
             this.ResumeLayout(false);
 
             //Initializing the button to add new media
@@ -94,7 +94,7 @@ namespace VideoDB {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnAddMedia);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "MainForm";
             this.ResumeLayout(false);
 
             //Initializing the button to edit media in the database
@@ -111,7 +111,7 @@ namespace VideoDB {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnEditMedia);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "MainForm";
             this.ResumeLayout(false);
 
             //Initializing the button to check in media that's already signed out
@@ -128,7 +128,7 @@ namespace VideoDB {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnCheckIn);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "MainForm";
             this.ResumeLayout(false);
 
             //Initializing the button to check out media in the database
@@ -145,7 +145,7 @@ namespace VideoDB {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(btnCheckOut);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.Name = "ImagesInCommonControls";
+            this.Name = "MainForm";
             this.ResumeLayout(false);
         }
 
