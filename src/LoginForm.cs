@@ -108,9 +108,9 @@ namespace VideoDB {
         }
 
         /// <summary>
-        /// Reads the typed name and password and compares the stored password for that name with it. The
-        /// user name is passed as a parameter, so quotes or other SQL characters in it are sent as
-        /// data.
+        /// Reads the typed name and password and checks the password against the one stored for
+        /// that name. The user name is passed as a parameter, so quotes or other SQL characters in
+        /// it are sent as data.
         /// </summary>
         public void btnActionSubmit(Object Sender, EventArgs e){
 
